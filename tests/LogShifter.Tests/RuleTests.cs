@@ -21,14 +21,13 @@ namespace LogShifter.Tests
             Directory.Delete(m_Dir, true);
         }
 
-        string MakeFile(string name, long length, DateTime written)
+        string MakeFile(string name, long length)
         {
             string path = Path.Combine(m_Dir, name);
             using (FileStream stream = File.Create(path))
             {
                 stream.SetLength(length);
             }
-            File.SetLastWriteTime(path, written);
             return path;
         }
 
@@ -55,12 +54,11 @@ namespace LogShifter.Tests
         [Fact]
         public void FileComparerOrders()
         {
-            string big = MakeFile("B.log", 20, new DateTime(2026, 1, 2));
-            string small = MakeFile("a.log", 10, new DateTime(2026, 1, 1));
-            IComparer newest = new FileComparer(LogLocation.Order.LastWriteTimeDescending);
+            // The newest-first order is checked through the dialog's lists.
+            string big = MakeFile("B.log", 20);
+            string small = MakeFile("a.log", 10);
             IComparer byName = new FileComparer();
             IComparer smallest = new FileComparer(LogLocation.Order.FileSizeAscending);
-            Assert.True(newest.Compare(big, small) < 0);
             Assert.True(byName.Compare(small, big) < 0);
             Assert.True(smallest.Compare(small, big) < 0);
         }
@@ -68,10 +66,9 @@ namespace LogShifter.Tests
         [Fact]
         public void FileItemShowsSectionAndSize()
         {
-            DateTime now = DateTime.Now;
-            Assert.Equal("Logs: a.log", new FileItem("Logs", MakeFile("a.log", 102399, now)).ToString());
-            Assert.Equal("b.log (150kbyte)", new FileItem("", MakeFile("b.log", 153600, now)).ToString());
-            Assert.Equal("c.log (2.5Mbyte)", new FileItem("", MakeFile("c.log", 2621440, now)).ToString());
+            Assert.Equal("Logs: a.log", new FileItem("Logs", MakeFile("a.log", 102399)).ToString());
+            Assert.Equal("b.log (150kbyte)", new FileItem("", MakeFile("b.log", 153600)).ToString());
+            Assert.Equal("c.log (2.5Mbyte)", new FileItem("", MakeFile("c.log", 2621440)).ToString());
         }
     }
 }
