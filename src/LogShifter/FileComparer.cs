@@ -67,7 +67,7 @@ namespace LogShifter
                     compare = DateTime.Compare(info2.LastAccessTime, info1.LastAccessTime);
                     break;
                 case (int)LogLocation.Order.FileSizeAscending:
-                    compare = Convert.ToInt32(info1.Length - info2.Length);
+                    compare = info1.Length.CompareTo(info2.Length);
                     break;
                 default:	// NameAscending
                     // Compares only the file name, not the directory, so files with the same name

@@ -33,13 +33,13 @@ namespace LogShifter
             
             // Over 1,024,000 bytes the size shows in megabytes with one decimal, so 2,621,440
             // bytes shows "2.5Mbyte". From 102,400 bytes it shows in kilobytes, so 153,600 bytes
-            // shows "150kbyte". Smaller files show no size.
-            if (i != null && i.Length > (1024 * 1000))
+            // shows "150kbyte". Smaller files, and files gone since the search, show no size.
+            if (i != null && i.Exists && i.Length > (1024 * 1000))
             {
                 // file is bigger than 1M - display Mb
                 desc += " (" + Math.Round(((double)i.Length / 1024 / 1024), 1).ToString("#0.0") + "Mbyte)";
             }
-            else if (i != null && i.Length >= (1024 * 100))
+            else if (i != null && i.Exists && i.Length >= (1024 * 100))
             {
                 // file is bigger than 100K - display kb
                 desc += " (" + Math.Round(((double)i.Length / 1024), 0).ToString("#0") + "kbyte)";

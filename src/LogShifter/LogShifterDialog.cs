@@ -212,6 +212,7 @@ namespace LogShifter
                     RotateProgress(false);
                     Enabled = true;
                 }
+                saveFileDialog.Dispose();
             }
         }
 

@@ -18,7 +18,8 @@ namespace LogShifter
         /// <summary>
         /// Returns false without writing anything when the list is null or the zip name is null or
         /// empty. Otherwise it returns true after Save. Each file goes into a folder named after
-        /// its section, or into the zip root when the section is empty.
+        /// its section, or into the zip root when the section is empty. A file gone since the
+        /// search is left out.
         /// </summary>
         public static bool SaveToZip(IList loglist, string comment, string commentfilename, string zipfilename)
         {
@@ -28,7 +29,7 @@ namespace LogShifter
                 {
                     foreach (object item in loglist)
                     {
-                        if (item != null && item is FileItem)
+                        if (item != null && item is FileItem && System.IO.File.Exists(((FileItem)item).Filename))
                         {
                             if (((FileItem)item).Section.Length > 0)
                             {

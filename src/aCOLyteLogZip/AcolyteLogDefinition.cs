@@ -77,12 +77,10 @@ namespace aCOLyteLogZip
 					loglocations.Add(new LogShifter.LogLocation("DatabaseUpdater Logs", System.IO.Path.Combine(updaterdesktopdir, "Logs")));
                     loglocations.Add(new LogShifter.LogLocation("DatabaseUpdater Settings", System.IO.Path.Combine(updaterdesktopdir, "Settings")));
 					// installation logs
-					string templogs = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData);
-					// "\..\Temp" goes up from the local application data folder to the Temp folder
-					// beside it. The dialog then splits this path into that directory and the
-					// "Setup Log*.txt" pattern.
-					templogs += "\\..\\Temp";
-					loglocations.Add(new LogShifter.LogLocation("Installation Logs", templogs + "\\Setup Log*.txt", -1, 5, LogShifter.LogLocation.Order.LastWriteTimeDescending));
+					string templogs = System.IO.Path.GetTempPath();
+					// Setup writes its logs to the user's temp folder. The dialog then splits this
+					// path into that directory and the "Setup Log*.txt" pattern.
+					loglocations.Add(new LogShifter.LogLocation("Installation Logs", System.IO.Path.Combine(templogs, "Setup Log*.txt"), -1, 5, LogShifter.LogLocation.Order.LastWriteTimeDescending));
                     break;
             }
             return loglocations;

@@ -16,8 +16,7 @@ namespace LogShifter.Tests
     public class DialogJobTests : IDisposable
     {
         static readonly string Product = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + "\\Draberen";
-        static readonly string Temp = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + "\\..\\Temp";
-        static readonly string SetupLog = Temp + "\\Setup Log 2026-12-01.txt";
+        static readonly string SetupLog = Path.Combine(Path.GetTempPath(), "Setup Log 2026-12-01.txt");
         readonly string m_Zip = Path.GetTempFileName();
 
         public DialogJobTests()
@@ -26,7 +25,6 @@ namespace LogShifter.Tests
             string acolyte = Product + "\\aCOLyte";
             Directory.CreateDirectory(acolyte + "\\Logs");
             Directory.CreateDirectory(acolyte + "\\Settings");
-            Directory.CreateDirectory(Temp);
             // log0 is the oldest, so name order and time order differ.
             for (int i = 0; i < 7; i++)
             {
@@ -76,6 +74,9 @@ namespace LogShifter.Tests
                 CheckedListBox list = Find<CheckedListBox>(dialog, "m_ContentsList");
                 Assert.Equal(NewestLogs.Concat(new[] { "Settings: Settings.xml" }), Texts(list.Items));
                 Assert.Equal(list.Items.Count, list.CheckedItems.Count);
+                // A log rotated away while the list is shown still paints, without a size.
+                File.Delete(Product + "\\aCOLyte\\Logs\\log6.txt");
+                Assert.Equal("Logs: log6.txt", list.Items[0].ToString());
             }
         }
 
@@ -97,11 +98,13 @@ namespace LogShifter.Tests
             using (LogShifterDialog dialog = Open())
             {
                 IList checkedItems = Find<CheckedListBox>(dialog, "m_ContentsList").CheckedItems;
+                // A checked log rotated away before the save is left out.
+                File.Delete(Product + "\\aCOLyte\\Logs\\log2.txt");
                 Assert.True(LogsToZip.SaveToZip(checkedItems, "summary", "LogShifter-summary.txt", m_Zip));
             }
             using (ZipFile zip = ZipFile.Read(m_Zip))
             {
-                Assert.Equal(new[] { "Logs/log6.txt", "Logs/log5.txt", "Logs/log4.txt", "Logs/log3.txt", "Logs/log2.txt", "Settings/Settings.xml", "LogShifter-summary.txt" },
+                Assert.Equal(new[] { "Logs/log6.txt", "Logs/log5.txt", "Logs/log4.txt", "Logs/log3.txt", "Settings/Settings.xml", "LogShifter-summary.txt" },
                     zip.Entries.Select(entry => entry.FileName));
             }
         }
