@@ -12,10 +12,9 @@ namespace LogShifter
     public class FileComparer : IComparer
     {
         /// <summary>
-        /// Holds an Order value as an int. The parameterless constructor leaves it at 0, which is
-        /// NameAscending.
+        /// The parameterless constructor leaves it at NameAscending.
         /// </summary>
-        private int _CompareBy;
+        private LogLocation.Order _CompareBy;
 
         /// <summary>
         /// Create FileComparer using default comparer (name ascending)
@@ -30,7 +29,7 @@ namespace LogShifter
         /// <param name="compareBy">Property and direction to sort by.</param>
         public FileComparer(LogLocation.Order compareBy)
         {
-            this._CompareBy = (int)compareBy;
+            this._CompareBy = compareBy;
         }
 
         #region IComparer Members
@@ -48,25 +47,25 @@ namespace LogShifter
             FileInfo info2 = new FileInfo(y.ToString());
             switch (this._CompareBy)
             {
-                case (int)LogLocation.Order.LastWriteTimeAscending:
+                case LogLocation.Order.LastWriteTimeAscending:
                     compare = DateTime.Compare(info1.LastWriteTime, info2.LastWriteTime);
                     break;
-                case (int)LogLocation.Order.LastWriteTimeDescending:
+                case LogLocation.Order.LastWriteTimeDescending:
                     compare = DateTime.Compare(info2.LastWriteTime, info1.LastWriteTime);
                     break;
-                case (int)LogLocation.Order.CreationTimeAscending:
+                case LogLocation.Order.CreationTimeAscending:
                     compare = DateTime.Compare(info1.CreationTime, info2.CreationTime);
                     break;
-                case (int)LogLocation.Order.CreationTimeDescending:
+                case LogLocation.Order.CreationTimeDescending:
                     compare = DateTime.Compare(info2.CreationTime, info1.CreationTime);
                     break;
-                case (int)LogLocation.Order.LastAccessTimeAscending:
+                case LogLocation.Order.LastAccessTimeAscending:
                     compare = DateTime.Compare(info1.LastAccessTime, info2.LastAccessTime);
                     break;
-                case (int)LogLocation.Order.LastAccessTimeDescending:
+                case LogLocation.Order.LastAccessTimeDescending:
                     compare = DateTime.Compare(info2.LastAccessTime, info1.LastAccessTime);
                     break;
-                case (int)LogLocation.Order.FileSizeAscending:
+                case LogLocation.Order.FileSizeAscending:
                     compare = info1.Length.CompareTo(info2.Length);
                     break;
                 default:	// NameAscending
