@@ -143,14 +143,14 @@ namespace LogShifter
         }
 
         /// <summary>
-        /// summaryonly becomes true when some files are checked, and then it means the save goes
-        /// ahead. Otherwise the user is asked whether to save a zip that holds only the summary.
+        /// The save goes ahead when some files are checked. Otherwise the user is asked whether to
+        /// save a zip that holds only the summary.
         /// </summary>
         private void m_SaveToZip_Click(object sender, EventArgs e)
         {
             string title = Assembly.GetExecutingAssembly().GetName().Name;
             string message = "";
-            bool summaryonly = false;
+            bool save = false;
             if (m_ContentsList.Items.Count == 0)
             {
                 message = "No matching files were found on your system.";
@@ -161,15 +161,15 @@ namespace LogShifter
             }
             else
             {
-                summaryonly = true;
+                save = true;
             }
-            if (!summaryonly)
+            if (!save)
             {
                 message += "\r\nDo you want to send a summary?\r\n\r\n" +
                     "Click Yes to create a zip file containing only summary information.";
-                summaryonly = MessageBox.Show(this, message, title, MessageBoxButtons.YesNo) == DialogResult.Yes;
+                save = MessageBox.Show(this, message, title, MessageBoxButtons.YesNo) == DialogResult.Yes;
             }
-            if (summaryonly)
+            if (save)
             {
                 // get a zip filename
                 SaveFileDialog saveFileDialog = new SaveFileDialog();
